@@ -37,6 +37,9 @@ namespace Example
             {
                 Console.WriteLine(@"AcquireSingleImage: {0}", e.Message);
             }
+
+            Console.WriteLine(@"Pressing the custom button ""{0}"": Notepad starts in 10 s", simulator.GetCustomButton(0).TooltipText);
+            simulator.PressCustomButton(0);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Windows;
 
+using Rendario.Applications.Perseus.La.Interfaces;
 using Xunit;
 
 namespace Rendario.Applications.Perseus.La.Client.Tests
@@ -15,6 +16,20 @@ namespace Rendario.Applications.Perseus.La.Client.Tests
 
             Assert.Equal(new Point(12.5, -3), simulator.GetStagePosition());
             Assert.Equal(new Size(1000, 1000), simulator.GetStageRangeUm());
+        }
+
+        [Fact]
+        public void CustomButtonIsOrangeAndPressingItStartsNotepad()
+        {
+            Assert.Equal(1, simulator.GetCustomButtonCount());
+            ButtonDescr button = simulator.GetCustomButton(0);
+            var image = (System.Drawing.Bitmap)button.Image;
+            Assert.Equal(new System.Drawing.Size(10, 10), image.Size);
+            Assert.Equal(System.Drawing.Color.Orange.ToArgb(), image.GetPixel(9, 9).ToArgb());
+            Assert.Equal(@"Test Button", button.TooltipText);
+            Assert.Equal(0, button.Tag);
+
+            simulator.PressCustomButton(button.Tag);
         }
     }
 }
