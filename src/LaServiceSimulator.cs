@@ -198,12 +198,12 @@ namespace Rendario.Applications.Perseus.La.Client
 
         public void FocusStepUp()
         {
-            focusStepUm++;
+            focusPositionUm += focusStepUm;
         }
 
         public void FocusStepDown()
         {
-            focusStepUm--;
+            focusPositionUm -= focusStepUm;
         }
 
 
@@ -401,12 +401,15 @@ namespace Rendario.Applications.Perseus.La.Client
         public void SetActiveAcquisitionChannel(AcquisitionChannel c, double exposureMs, double intensityPercent)
         {
             currentChannel = c;
+            currentAcquisitionMode = c.Mode;
+            this.exposureMs = exposureMs;
+            this.intensityPercent = intensityPercent;
         }
 
         public void SetActiveAcquisitionChannelEx(AcquisitionChannel c, double exposureMs, double intensityPercent,
            ContrastEnhancementMethod contrastEnhancementMethod)
         {
-            currentChannel = c;
+            SetActiveAcquisitionChannel(c, exposureMs, intensityPercent);
         }
 
 

@@ -19,6 +19,37 @@ namespace Rendario.Applications.Perseus.La.Client.Tests
         }
 
         [Fact]
+        public void FocusStepsMoveTheFocusPosition()
+        {
+            simulator.SetFocusPositionUm(10);
+            simulator.SetFocusStepUm(2);
+            simulator.FocusStepUp();
+            Assert.Equal(12, simulator.GetFocusPositionUm());
+
+            simulator.FocusStepDown();
+            simulator.FocusStepDown();
+            Assert.Equal(8, simulator.GetFocusPositionUm());
+            Assert.Equal(0, simulator.GetFocusMinimumUm());
+            Assert.Equal(double.MaxValue, simulator.GetFocusMaximumUm());
+        }
+
+        [Fact]
+        public void ActiveChannelSetsExposureIntensityAndMode()
+        {
+            Assert.Equal(AcquisitionMode.SpinningDisk, simulator.GetCurrentAcquisitionMode());
+
+            simulator.SetActiveAcquisitionChannel(simulator.GetAcquisitionChannels(AcquisitionMode.Widefield)[0], 40, 25);
+            Assert.Equal(40, simulator.GetExposureMs());
+            Assert.Equal(25, simulator.GetIntensityPercent());
+            Assert.Equal(AcquisitionMode.Widefield, simulator.GetCurrentAcquisitionMode());
+
+            simulator.SetActiveAcquisitionChannelEx(simulator.GetAcquisitionChannels(AcquisitionMode.StructuredIllumination)[1], 70, 90, ContrastEnhancementMethod.None);
+            Assert.Equal(70, simulator.GetExposureMs());
+            Assert.Equal(90, simulator.GetIntensityPercent());
+            Assert.Equal(AcquisitionMode.StructuredIllumination, simulator.GetCurrentAcquisitionMode());
+        }
+
+        [Fact]
         public void CustomButtonIsOrangeAndPressingItStartsNotepad()
         {
             Assert.Equal(1, simulator.GetCustomButtonCount());
