@@ -431,8 +431,7 @@ namespace Rendario.Applications.Perseus.La.Client
         public void SetObjective(int index)
         {
             currentObjective = objectives[index];
-            var args = new ObjectiveChangedEventArgs(index);
-            ObjectiveChanged?.Invoke(this, args);
+            ObjectiveChanged?.Invoke(this, new ObjectiveChangedEventArgs(index));
         }
 
         public void Startup()
