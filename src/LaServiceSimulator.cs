@@ -581,7 +581,7 @@ namespace Rendario.Applications.Perseus.La.Client
 
         public void PressCustomButton(int tag)
         {
-            System.Threading.Thread.Sleep(TimeSpan.FromSeconds(10));
+            Thread.Sleep(TimeSpan.FromSeconds(10));
             System.Diagnostics.Process.Start("Notepad.exe");
         }
 
